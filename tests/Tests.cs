@@ -36,12 +36,12 @@ public class Tests {
 		SaveManager.optiontype = 4;
 		SaveManager.foodpercentage = 99;
 		SaveManager.toypercentage = 3;
-		SaveManager.bathpercentage = 50;
+		SaveManager.bathpercentage = 7;
 		SaveManager.sleeppercentage = 77;
 		Assert.Contains("LoadLevel 13", Run("click 17"));
 		Assert.Equal(79, SaveManager.foodpercentage);
 		Assert.Equal(2, SaveManager.toypercentage);
-		Assert.Equal(40, SaveManager.bathpercentage);
+		Assert.Equal(5, SaveManager.bathpercentage);
 		Assert.Equal(77, SaveManager.sleeppercentage);
 	}
 
