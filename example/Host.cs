@@ -30,7 +30,7 @@ public class Host {
 				break;
 			case "banner":
 				obj.AddComponent<mobilecoreinit>();
-				Play(obj, "0");
+				obj.SendMessage("Start");
 				break;
 			case "move":
 				obj.AddComponent<MoveSample>();
