@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine: the members the scripts and the host call; what a player would see is written to standard output.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine {
@@ -71,8 +72,7 @@ namespace UnityEngine {
 		public static List<Action> frames = new List<Action>();
 		public static void Pass (float seconds){
 			float end = time + seconds;
-			for(Timer next; (next = timers.Find(t => t.at <= end)) != null; ){
-				foreach(Timer t in timers) if(t.at < next.at) next = t;
+			for(Timer next; (next = timers.Where(t => t.at <= end).MinBy(t => t.at)) != null; ){
 				time = next.at;
 				next.at += next.rate;
 				next.call();
